@@ -1094,7 +1094,7 @@ namespace SolsaNex
             string _qcShape = hashtableUserProperties["QC_SHAPE"].ToString();
             double _qcDim_d = Math.Round(Convert.ToDouble(hashtableDimentions["DIAMETER_NOMINAL"]) / 1000, 4);
             double _qcDim_r = Math.Round(Convert.ToDouble(hashtableUserProperties["QC_DIM_R"]) / 1000, 3);
-            double _qcDim_td = Math.Round(Convert.ToDouble(hashtableUserProperties["QC_DIM_RE"]) / 1000, 3);
+            double _qcDim_td = Math.Round(Convert.ToDouble(hashtableUserProperties["QC_DIM_TD"]) / 1000, 3);
 
             double _qcAng_s = Math.Round(Convert.ToDouble(hashtableUserProperties["QC_ANG_S"]), 2);
             double _qcAng_t = Math.Round(Convert.ToDouble(hashtableUserProperties["QC_ANG_T"]), 2);

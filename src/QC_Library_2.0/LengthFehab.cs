@@ -616,7 +616,7 @@ namespace SolsaNex
 
                     case "0L":
                         angulo = Math.Asin((b - (radioDoblado + diamBarra) * Math.Cos(beta * Math.PI / 180)) / (2 * (radioEsp - radioDoblado) + (radioDoblado + diamBarra)));
-                        l = a + angulo * 2 * (diamBarra / 2 + radioEsp) + (Math.PI / 2 - beta * Math.PI / 180 - angulo) * (radioDoblado + diamBarra / 2) * a;
+                        l = a + angulo * 2 * (diamBarra / 2 + radioEsp) + (Math.PI / 2 - beta * Math.PI / 180 - angulo) * (radioDoblado + diamBarra / 2);
                         break;
 
                     case "0P":

@@ -25,6 +25,14 @@ namespace SolsaNex.Tests
             Assert.Equal(1.8, LengthSumSides.CalculateLengthSumSides("53", 0.0173, 0.056, 0, 0.3, 1.2, 0.3, 0, 0, 0, 0, 0, 0, 120, 0, 0), 6);
         }
 
+        // "0L", special radius 1.0, A 2.0, B 0.5, beta 30: angulo = asin((0.5 - 0.0733 cos 30) / (2 * 0.944 + 0.0733)) = 0.224447;
+        //   2.0 + 2 * 0.224447 * 1.00865 + (pi/2 - pi/6 - 0.224447) * 0.06465 = 2.505967 (2.559158 if the arc were taken times A)
+        [Fact]
+        public void Shape0L_AddsTheBendArcInMetres()
+        {
+            Assert.Equal(2.505967, LengthFehab.CalculateLength("0L", 0.0173, 0.056, 1.0, 2.0, 0.5, 0, 0, 0, 0, 0, 0, 0, 0, 30, 0), 6);
+        }
+
         [Fact]
         public void RebarENT_GivesLengthAndSumOfSidesRoundedToCentimetres()
         {

@@ -621,11 +621,11 @@ namespace SolsaNex
 
                     case "0P":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
-                        l = a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2) + 2 * factMENOS90;
+                        l = a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2) + 2 * factMENOS90;
                         break;
                     case "0Q":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
-                        l = a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2) + 2 * factMENOS90;
+                        l = a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2) + 2 * factMENOS90;
                         break;
                     case "0R":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
@@ -633,11 +633,11 @@ namespace SolsaNex
                         break;
                     case "0S":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
-                        l = a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2) + factMENOS90;
+                        l = a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2) + factMENOS90;
                         break;
                     case "0T":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
-                        l = a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2) + factMENOS90;
+                        l = a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2) + factMENOS90;
                         break;
                     case "0W":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioDoblado);
@@ -727,7 +727,7 @@ namespace SolsaNex
                     case "2G":
                         factMENOS45 = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
 
-                        l = (2 * Math.PI * (a + diamBarra / 2)) + b + (1.1780972450961724 * (radioDoblado + diamBarra / 2)) + 2 * c + 2 * factMENOS45;
+                        l = (2 * Math.PI * (a + diamBarra / 2)) + b + ((67.5d * Math.PI / 180) * (radioDoblado + diamBarra / 2)) + 2 * c + 2 * factMENOS45;
                         break;
 
                     case "2P":
@@ -807,7 +807,7 @@ namespace SolsaNex
                         l = 2 * a + 2 * b + 2 * c + 3 * factMENOS90 + 2 * factMENOS45;
                         break;
                     case "3Q":
-                        l = 2 * Math.PI * (a + diamBarra / 2) + 1.9634954084936207 * (radioDoblado + diamBarra / 2) + 2 * c + d;
+                        l = 2 * Math.PI * (a + diamBarra / 2) + (112.5d * Math.PI / 180) * (radioDoblado + diamBarra / 2) + 2 * c + d;
                         break;
                     case "3R":
                         factMENOS90 = LengthFactors.FactorEqual90(diamBarra, radioEsp);

@@ -376,19 +376,19 @@ namespace SolsaNex
                         longitud = (2 * a + 3 * b + c + d + e + f);
                         break;
                     case "0P":
-                        longitud = ((a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2)));
+                        longitud = ((a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2)));
                         break;
                     case "0Q":
-                        longitud = ((a + d + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2)));
+                        longitud = ((a + d + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2)));
                         break;
                     case "0R":
                         longitud = ((a + b + c + d + e + f));
                         break;
                     case "0S":
-                        longitud = ((a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2)));
+                        longitud = ((a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2)));
                         break;
                     case "0T":
-                        longitud = ((a + 0.017453292519943295 * alfa * (radioEsp + diamBarra / 2)));
+                        longitud = ((a + Math.PI / 180 * alfa * (radioEsp + diamBarra / 2)));
                         break;
                     case "0W":
                         longitud = ((a + b + c + d + e));

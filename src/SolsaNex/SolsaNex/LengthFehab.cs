@@ -14,7 +14,6 @@ namespace SolsaNex
         /// <returns></returns>
         public static string CodigoFehab(double diameter, string shape, double longFehab)
         {
-            string shapenew = null;
             string diam = null;
             string longitud = Math.Round(longFehab * 100, 0).ToString();
 
@@ -76,9 +75,7 @@ namespace SolsaNex
                     break;
             }
 
-            shapenew = diam + shape + longitud;
-
-            return shapenew;
+            return diam + shape + longitud;
 
 
         }
@@ -92,12 +89,9 @@ namespace SolsaNex
         /// <returns></returns>
         public static string CodigoFehab(string stringDiameter, string shape, double longFehab)
         {
-            string fhbShape = null;
             string longitud = Math.Round(longFehab * 100, 0).ToString();
 
-            fhbShape = stringDiameter + shape + longitud;
-
-            return fhbShape;
+            return stringDiameter + shape + longitud;
 
 
         }
@@ -134,12 +128,7 @@ namespace SolsaNex
                 double factMENOS90 = 0;
                 double factMENOS45 = 0;
                 double factMENOS00 = 0;
-                double factMAS90 = 0;
                 double factMASMENOS90 = 0;
-                double factMAS45 = 0;
-                double factMASMENOS45 = 0;
-                double factMAS00 = 0;
-                double factMASMENOS00 = 0;
                 double factMASAlfa = 0;
                 double factMASBeta = 0;
                 double factMASGamma = 0;

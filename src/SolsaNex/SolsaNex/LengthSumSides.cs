@@ -440,8 +440,8 @@ namespace SolsaNex
                         longitud = ((a + b + c + d));
                         break;
                     case "2G":
-                        double m = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
-                        longitud = ((2 * Math.PI) * (a + diamBarra / 2)) + b + (67.5d * Math.PI / 180) * (radioDoblado + diamBarra / 2) + 2 * c + 2 * m;
+                        factorLongitud = LengthFactors.FactorEqual45(diamBarra, radioDoblado);
+                        longitud = ((2 * Math.PI) * (a + diamBarra / 2)) + b + (67.5d * Math.PI / 180) * (radioDoblado + diamBarra / 2) + 2 * c + 2 * factorLongitud;
                         break;
                     case "2P":
                         longitud = ((a + b + c + d + e + f + 2 * g));
